@@ -96,7 +96,7 @@ namespace Torrimex.Navsuite.Geo
         {
             TimeSpan ts = TimeSpan;
             StringBuilder sb = new StringBuilder();
-            if (ts.TotalDays > 1.0d)
+            if (ts.TotalDays >= 1.0d)
             {
                 int hours = ts.Hours;
                 int minutes = ts.Minutes;
@@ -105,7 +105,7 @@ namespace Torrimex.Navsuite.Geo
                 sb.Append(ts.Days).Append("d:");
                 sb.Append(hours).Append('h');
             }
-            else if (ts.TotalHours > 1.0d)
+            else if (ts.TotalHours >= 1.0d)
             {
                 sb.Append(ts.Hours).Append("h:");
                 int minutes = ts.Minutes;
