@@ -12,6 +12,7 @@ namespace Torrimex.Navsuite.Geo.Tests
             Assert.Equal(180.0, Angle.Rad(Math.PI).InDeg, 12);
             Assert.Equal(90.0, Angle.Nrm(1 << 30).InDeg, 12);
             Assert.Equal(1 << 30, Angle.Deg(90).InNrm);
+            Assert.Equal(-(1 << 30), Angle.Deg(270).InNrm);
             Assert.Equal(90.0, Angle.Circle4096(1024).InDeg, 12);
             Assert.Equal(1024, Angle.Deg(90).InC4096);
             Assert.Equal(12.51, new Angle(12, 30, 36.0, true).InDeg, 12);
@@ -47,6 +48,7 @@ namespace Torrimex.Navsuite.Geo.Tests
             Assert.Equal(-20.0, (-Angle.Deg(20)).InDeg);
             Assert.True(Angle.Deg(-90).Equals(Angle.Deg(270), 1e-9));
             Assert.False(Angle.Deg(90).Equals(Angle.Deg(91), 0.5));
+            Assert.True(Angle.Deg(359.9).Equals(Angle.Deg(0.1), 0.5));
         }
 
         [Fact]

@@ -15,6 +15,10 @@ namespace Torrimex.Navsuite.Geo.Tests
             Assert.Equal(53.130102, difference.Course.InDeg, 6);
             Assert.Equal(5.0, difference.Speed.InKnots, 9);
 
+            Vector across = new Vector(90, 3) + new Vector(270, 1);
+            Assert.Equal(90.0, across.Course.InDeg, 9);
+            Assert.Equal(2.0, across.Speed.InKnots, 9);
+
             Assert.Equal(270.0, (-new Vector(90, 10)).Course.InDeg);
             Assert.Equal(270.0, new Vector(90, 10).Opposite().Course.InDeg);
             Vector v = new Vector(350, 10);

@@ -109,7 +109,7 @@ namespace Torrimex.Navsuite.Geo
         }
         public int InNrm
         {
-            get { return Convert.ToInt32(_Degrees * ND); }
+            get { return unchecked((int)Convert.ToInt64(_Degrees * ND)); }
             set { _Degrees = value / ND; }
         }
         public int InC4096
@@ -183,7 +183,7 @@ namespace Torrimex.Navsuite.Geo
             d1.To360();
             Angle d2 = other;
             d2.To360();
-            return Math.Abs(d1.InDeg - d2.InDeg) <= epsilon;
+            return Diff(d1, d2).InDeg <= epsilon;
         }
 
         public void ToDegMinSec(out int deg, out int min, out double sec, out bool positive)

@@ -51,8 +51,8 @@ namespace Torrimex.Navsuite.Geo
             double y2 = v2.Speed.InKnots * Math.Sin(v2.Course.InRad);
             double x = x1 + x2;
             double y = y1 + y2;
-            double course = (x==0) ? 0.0 : Math.Atan2(y, x);
-            double speed = (x == 0) ? 0.0 : Math.Sqrt(x * x + y * y);
+            double course = (x == 0 && y == 0) ? 0.0 : Math.Atan2(y, x);
+            double speed = (x == 0 && y == 0) ? 0.0 : Math.Sqrt(x * x + y * y);
             return new Vector(Angle.Rad(course), Speed.Knots(speed));
         }
         public static Vector operator -(Vector v1, Vector v2)
