@@ -8,7 +8,7 @@ namespace Torrimex.Navsuite.Geo
         public static readonly Angle Zero = new Angle(0.0);
         public static readonly Angle HalfCircle = new Angle(180);
 
-        #region Boggy constant ...
+        #region Constants ...
         // Degrees to radians
         public const double DR = 360.0 / (2.0 * Math.PI);
         // Nrm degrees

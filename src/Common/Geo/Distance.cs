@@ -11,7 +11,7 @@ namespace Torrimex.Navsuite.Geo
         private const double Kilometer = 1.852;
         private const double Meter = 1852;
         private const double Yard = 2025.37183;
-        private const double cFeet = 6076.11549;
+        private const double Foot = 6076.11549;
 
         private double _Dist;
 
@@ -42,7 +42,7 @@ namespace Torrimex.Navsuite.Geo
         }
         public static Distance Feet(double feet)
         {
-            return new Distance(feet / cFeet);
+            return new Distance(feet / Foot);
         }
 
         public double InNM
@@ -72,8 +72,8 @@ namespace Torrimex.Navsuite.Geo
         }
         public double InFeet
         {
-            get { return _Dist * cFeet; }
-            set { _Dist = value / cFeet; }
+            get { return _Dist * Foot; }
+            set { _Dist = value / Foot; }
         }
         public double InRad
         {

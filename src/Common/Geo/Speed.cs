@@ -7,8 +7,8 @@ namespace Torrimex.Navsuite.Geo
     {
         public static readonly Speed Zero = new Speed(0.0);
 
-        private const double K = 1.852;
-        private const double M = 0.5144444444444445;
+        private const double KnotsToKPH = 1.852;
+        private const double KnotsToMetersPerSecond = 0.5144444444444445;
 
         private const double KnotsToMPH = 1.15077944802354;
 
@@ -25,11 +25,11 @@ namespace Torrimex.Navsuite.Geo
         }
         public static Speed KPH(double kilometersPerHour)
         {
-            return new Speed(kilometersPerHour / K);
+            return new Speed(kilometersPerHour / KnotsToKPH);
         }
         public static Speed MetersPerSecond(double metersPerSecond)
         {
-            return new Speed(metersPerSecond / M);
+            return new Speed(metersPerSecond / KnotsToMetersPerSecond);
         }
         public static Speed MilesPerHour(double milesPerHour)
         {
@@ -52,13 +52,13 @@ namespace Torrimex.Navsuite.Geo
         }
         public double InMetersPerSecond
         {
-            get { return _Speed * M; }
-            set { _Speed = value / M; }
+            get { return _Speed * KnotsToMetersPerSecond; }
+            set { _Speed = value / KnotsToMetersPerSecond; }
         }
         public double InKPH
         {
-            get { return _Speed * K; }
-            set { _Speed = value / K; }
+            get { return _Speed * KnotsToKPH; }
+            set { _Speed = value / KnotsToKPH; }
         }
 
         public double InMilePerHour
