@@ -76,7 +76,7 @@ namespace Torrimex.Navsuite.Geo
             int d = positive ? 1 : -1;
             deg = Math.Abs(deg);
             _Degrees = d * (deg +
-                                ((double)min / 60.0) +
+                                (min / 60.0) +
                                 (sec / 3600.0));
         }
 
@@ -188,8 +188,7 @@ namespace Torrimex.Navsuite.Geo
 
         public void ToDegMinSec(out int deg, out int min, out double sec, out bool positive)
         {
-            int sign = Math.Sign(_Degrees);
-            positive = (sign >= 0);
+            positive = Math.Sign(_Degrees) >= 0;
             double tmp = Math.Abs(_Degrees);
             deg = Convert.ToInt32(Math.Floor(tmp));
             tmp -= deg;
@@ -201,8 +200,7 @@ namespace Torrimex.Navsuite.Geo
 
         public void ToDegMin(out int deg, out double min, out bool positive)
         {
-            int sign = Math.Sign(_Degrees);
-            positive = (sign >= 0);
+            positive = Math.Sign(_Degrees) >= 0;
             double tmp = Math.Abs(_Degrees);
             deg = Convert.ToInt32(Math.Floor(tmp));
             tmp -= deg;

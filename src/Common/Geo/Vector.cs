@@ -69,7 +69,7 @@ namespace Torrimex.Navsuite.Geo
             return Geo.Distance.NM(_Speed.InKnots * dur.InHours);
         }
 
-        private const double AngleFactor = 1.2384233261339093e+07;
+        private const double AngleFactor = Earth.RadiusNm * 60.0 * 60.0;
         internal double AngularVelocity
         {
             get { return _Speed.InKnots / AngleFactor; }
